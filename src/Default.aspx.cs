@@ -9,11 +9,11 @@ namespace localhost
     using System.Web.UI.WebControls;
 
 	/// <summary>
-	///		Summary description for _Default2.
+	///		Summary description for _Default.
 	/// </summary>
-	public class _Default2 : System.Web.UI.Page
+	public class _Default : System.Web.UI.Page
 	{
-		public _Default2()
+		public _Default()
 		{
 			this.Init += new System.EventHandler(this.Page_Init);
 			this.Load += new System.EventHandler(this.Page_Load);
