@@ -1,6 +1,5 @@
 namespace localhost
 {
-    using Microsoft.VisualBasic;
     using System;
     using System.ComponentModel;
     using System.Web;
@@ -25,8 +24,8 @@ namespace localhost
         private void Page_Load(object sender, System.EventArgs e)
         {
             lblUserName.Text = HttpContext.Current.User.Identity.Name;
-            lblMemberUsers.Text = Convert.ToString(Interaction.IIf(HttpContext.Current.User.IsInRole("users"), "ano", "ne"));
-            lblMemberAdministrators.Text = Convert.ToString(Interaction.IIf(HttpContext.Current.User.IsInRole("administrators"), "ano", "ne"));
+            lblMemberUsers.Text = HttpContext.Current.User.IsInRole("users") ? "ano" : "ne";
+            lblMemberAdministrators.Text = HttpContext.Current.User.IsInRole("administrators") ? "ano" : "ne";
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 namespace localhost
 {
-    using Microsoft.VisualBasic;
     using System;
     using System.ComponentModel;
     using System.Web;
