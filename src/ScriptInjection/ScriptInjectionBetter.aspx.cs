@@ -24,11 +24,9 @@ namespace localhost
 
             if (error == "SOME_ERROR")
                 lblError.Text = "Nějaká chyba";
-            else
-                if (error == "OTHER_ERROR")
+            else if (error == "OTHER_ERROR")
                 lblError.Text = "Jiná chyba";
-            else
-                    if (error == "AUTH_ERROR")
+            else if (error == "AUTH_ERROR")
                 lblError.Text = "Bylo zadáno chybné uživatelské jméno nebo heslo.";
             else
                 lblError.Text = "Neznámá chyba";
